@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Web;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -14,6 +16,9 @@ namespace Ixlelin.Tests
 	// a fresh database made from the schema file, with network N1 (point P1, type T1) and the signed-in user ADMIN
 	public class Screen : IDisposable
 	{
+		// Mono's System.Web swaps in its web configuration, which needs a hosted application: the tests keep App.config
+		private static FieldInfo _ConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+		private static object _Config = _ConfigSystem.GetValue(null);
 		private string _Folder;
 		private StreamContext _Trans;
 		public string LiveBlock = "LB-7Q2M9X4K";
@@ -76,6 +81,7 @@ namespace Ixlelin.Tests
 			StringWriter oWriter = new StringWriter();
 			HttpContext oContext = new HttpContext(new HttpRequest("UID02212D.aspx", "http://127.0.0.1/UID02212D.aspx", cQuery), new HttpResponse(oWriter));
 			HttpContext.Current = oContext;
+			_ConfigSystem.SetValue(null, _Config);
 			new UID02212DUI().ProcessRequest(oContext);
 			HttpContext.Current = null;
 			return oWriter.ToString();
