@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Globalization;
 using System.Reflection;
 using Mono.Data.Sqlite;
@@ -155,7 +156,7 @@ namespace Dot.StreamObject
 			{
 				aValues = new List<object>();
 			}
-			_Reader = _Trans.Command(CommandText, aValues).ExecuteReader();
+			_Reader = _Trans.Reader(CommandText, aValues);
 			_Read = 0;
 			MoveNext();
 		}
@@ -227,10 +228,21 @@ namespace Dot.StreamObject
 			return oCommand;
 		}
 
+		// a reader of the statement; one that is not Writeable has a connection of its own, closed with the reader
+		public SqliteDataReader Reader(string cSql, List<object> aValues)
+		{
+			SqliteCommand oCommand = Command(cSql, aValues);
+			if (!Writeable)
+			{
+				_Connection = null;
+			}
+			return oCommand.ExecuteReader(Writeable ? CommandBehavior.Default : CommandBehavior.CloseConnection);
+		}
+
 		public List<VContexts> Rows(string cSql, params object[] aValues)
 		{
 			List<VContexts> aRows = new List<VContexts>();
-			SqliteDataReader oReader = Command(cSql, new List<object>(aValues)).ExecuteReader();
+			SqliteDataReader oReader = Reader(cSql, new List<object>(aValues));
 			while (oReader.Read())
 			{
 				VContexts oRow = new VContexts();
@@ -353,7 +365,7 @@ namespace Dot.StreamObject
 				cSql += " LIMIT " + oCriteria.Top;
 			}
 			List<EntityObject> aEntities = new List<EntityObject>();
-			SqliteDataReader oReader = Command(cSql, aValues).ExecuteReader();
+			SqliteDataReader oReader = Reader(cSql, aValues);
 			while (oReader.Read())
 			{
 				EntityObject oEntity = (EntityObject)Activator.CreateInstance(oCriteria.EntityType);
@@ -386,7 +398,7 @@ namespace Dot.StreamObject
 			List<PropertyInfo> aProperties = Mapped(oEntity.GetType(), out cTable);
 			List<object> aValues = new List<object>();
 			string cWhere = KeyWhere(oEntity, aProperties, cTable, aValues);
-			SqliteDataReader oReader = Command("SELECT " + Columns(aProperties) + " FROM " + Quote(cTable) + " WHERE " + cWhere, aValues).ExecuteReader();
+			SqliteDataReader oReader = Reader("SELECT " + Columns(aProperties) + " FROM " + Quote(cTable) + " WHERE " + cWhere, aValues);
 			oEntity.Verified = false;
 			if (oReader.Read())
 			{
