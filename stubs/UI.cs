@@ -63,14 +63,37 @@ namespace Ixlelin.Framework.UI
 			}
 		}
 
-		public virtual void OnInit(HttpContext objHttpContext) { }
-		public virtual void Render(HtmlTextWriter objTextWriter) { }
-		public virtual void OnRetrieve(string cDefined_Code) { }
-		public virtual void OnDefault() { }
-		public virtual void OnAddNew() { }
-		public virtual void OnUpdate() { }
-		public virtual void OnDelete() { }
-		public virtual void OnUserDef(string cAction_Code, string cDefined_Code) { }
+		public virtual void OnInit(HttpContext objHttpContext)
+		{
+		}
+
+		public virtual void Render(HtmlTextWriter objTextWriter)
+		{
+		}
+
+		public virtual void OnRetrieve(string cDefined_Code)
+		{
+		}
+
+		public virtual void OnDefault()
+		{
+		}
+
+		public virtual void OnAddNew()
+		{
+		}
+
+		public virtual void OnUpdate()
+		{
+		}
+
+		public virtual void OnDelete()
+		{
+		}
+
+		public virtual void OnUserDef(string cAction_Code, string cDefined_Code)
+		{
+		}
 	}
 
 	// the screen's status values: what was set in this request, else the request's value, else ""
@@ -200,9 +223,17 @@ namespace Ixlelin.Framework.UI
 		}
 	}
 
-	public class WebDateBox : WebTextBox { }
-	public class WebFloatBox : WebTextBox { }
-	public class WebHideBox : AComponent { }
+	public class WebDateBox : WebTextBox
+	{
+	}
+
+	public class WebFloatBox : WebTextBox
+	{
+	}
+
+	public class WebHideBox : AComponent
+	{
+	}
 
 	public class WebCheckBox : AComponent
 	{
@@ -456,11 +487,30 @@ namespace Ixlelin.Framework.UI
 		public XStatus WindowsStatus = new XStatus();
 		public List<LogisticException> Exceptions = new List<LogisticException>();
 
-		public void AddPanels(WebPanels oPanels) { _Panels = oPanels; }
-		public void AddLookUp(WebLookup oLookup) { _Lookup = oLookup; }
-		public void AddWebForm(XForm oForm) { _Forms.Add(oForm); }
-		public void AddWxfPanel(WebCellsPanel oPanel) { _WxfPanels.Add(oPanel); }
-		public void AddToolBar(WebBTNS oToolbar) { _Toolbar = oToolbar; }
+		public void AddPanels(WebPanels oPanels)
+		{
+			_Panels = oPanels;
+		}
+
+		public void AddLookUp(WebLookup oLookup)
+		{
+			_Lookup = oLookup;
+		}
+
+		public void AddWebForm(XForm oForm)
+		{
+			_Forms.Add(oForm);
+		}
+
+		public void AddWxfPanel(WebCellsPanel oPanel)
+		{
+			_WxfPanels.Add(oPanel);
+		}
+
+		public void AddToolBar(WebBTNS oToolbar)
+		{
+			_Toolbar = oToolbar;
+		}
 
 		private static void Set(HttpRequest oRequest, string cName, ref string cText)
 		{
