@@ -95,16 +95,15 @@ namespace Ixlelin.Framework
 		}
 	}
 
-	// the first row of a query on a context of its own, or an empty row
-	public class XRow
+	// the rows of a query on a context of its own
+	public class XRows
 	{
-		public static VContexts Read(string cDbName, string cSql, params object[] aValues)
+		public static List<VContexts> Read(string cDbName, string cSql, params object[] aValues)
 		{
 			StreamContext oTrans = new StreamContext(cDbName);
 			try
 			{
-				List<VContexts> aRows = oTrans.Rows(cSql, aValues);
-				return aRows.Count > 0 ? aRows[0] : new VContexts();
+				return oTrans.Rows(cSql, aValues);
 			}
 			finally
 			{
@@ -128,7 +127,8 @@ namespace Ixlelin.Framework
 		{
 			get
 			{
-				return XRow.Read(DbName, "SELECT LOGON_ID, LOGON_LANG FROM ZZLIVEBLOCK WHERE LIVE_BLOCK = @p0", cLiveBlock);
+				List<VContexts> aRows = XRows.Read(DbName, "SELECT LOGON_ID, LOGON_LANG FROM ZZLIVEBLOCK WHERE LIVE_BLOCK = @p0", cLiveBlock);
+				return aRows.Count > 0 ? aRows[0] : new VContexts();
 			}
 		}
 	}
@@ -140,17 +140,9 @@ namespace Ixlelin.Framework
 
 		public void LoadCaption()
 		{
-			StreamContext oTrans = new StreamContext(DbName);
-			try
+			foreach (VContexts oRow in XRows.Read(DbName, "SELECT UID_CODE, LABEL_ID, CAPTION FROM ZZCAPTION"))
 			{
-				foreach (VContexts oRow in oTrans.Rows("SELECT UID_CODE, LABEL_ID, CAPTION FROM ZZCAPTION"))
-				{
-					_Captions[oRow["UID_CODE"] + "." + oRow["LABEL_ID"]] = oRow["CAPTION"];
-				}
-			}
-			finally
-			{
-				oTrans.Close();
+				_Captions[oRow["UID_CODE"] + "." + oRow["LABEL_ID"]] = oRow["CAPTION"];
 			}
 		}
 

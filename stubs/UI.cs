@@ -1,6 +1,7 @@
 // Stand-in for the Ixlelin platform (Ixlelin.Framework.UI), written for this project from its callers.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Web;
 using System.Web.UI;
 
@@ -160,18 +161,15 @@ namespace Ixlelin.Framework.UI
 		public void Create()
 		{
 			HttpRequest oRequest = HttpContext.Current.Request;
-			foreach (string cKey in oRequest.QueryString.AllKeys)
+			// the form's values after the query string's, so that the form's win
+			foreach (NameValueCollection oFields in new NameValueCollection[] { oRequest.QueryString, oRequest.Form })
 			{
-				if (cKey != null && cKey.IndexOf('.') > 0)
+				foreach (string cKey in oFields.AllKeys)
 				{
-					Panels.Values[cKey] = oRequest.QueryString[cKey];
-				}
-			}
-			foreach (string cKey in oRequest.Form.AllKeys)
-			{
-				if (cKey != null && cKey.IndexOf('.') > 0)
-				{
-					Panels.Values[cKey] = oRequest.Form[cKey];
+					if (cKey != null && cKey.IndexOf('.') > 0)
+					{
+						Panels.Values[cKey] = oFields[cKey];
+					}
 				}
 			}
 		}
