@@ -943,6 +943,7 @@ namespace Ixlelin.UserPanel
 			objCondition.Equals("PN_A_CODE", _Entity.PN_A_CODE);
 
 			//--------------------------------------------------------------------------------
+			_DataPermission.TABLE_NAME = "PNACDTM";
 			_DataPermission.UpdateCondition(objCondition);
 			EntityObject objEntity = Trans.RetrieveEntity(objRetrieveEntity);
 			if (objEntity != null)
