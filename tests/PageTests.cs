@@ -60,6 +60,7 @@ namespace Ixlelin.Tests
 			string cPage = Post("ZZEventArgs=RETRIEVE:LOOKUP&Txt_Quick_Field=ZZLOOKUP_ANY_COLUMN&Txt_Quick_Lookup=Hill", "A1");
 			Assert.Contains(Field("PN_A_CODE", "A2"), cPage);
 			Assert.Equal(2, Rows(cPage));
+			Assert.Contains("name=\"UID02212D.column\" value=\"PN_A_CODE\"", Post("ZZEventArgs=RETRIEVE:LOOKUP&Txt_Quick_Field=&Txt_Quick_Lookup=A3", "A1"));
 
 			Sql("INSERT INTO ZZSETTING VALUES ('ZZLOOKUP_ANY_COLUMN', '', 'NO')");
 			cPage = Post("ZZEventArgs=RETRIEVE:LOOKUP&Txt_Quick_Field=PNACDTM.PN_A_CODE&Txt_Quick_Lookup=3", "A1");

@@ -70,7 +70,7 @@ namespace Ixlelin.UserPanel
 					_XEventArgs.Data["LOOKUP_DATA"] = _UID02212DV.ZZLookup;
 					_XEventArgs.Data["LOOKUP_COLUMN_NAME"] = "PN_A_CODE";
 					_UID02212DV.ZZPanels["UID02212D", "lookup"]	= _UID02212DV.ZZLookup;
-					_UID02212DV.ZZPanels["UID02212D", "column"]	= _UID02212DV.ZZLookup;
+					_UID02212DV.ZZPanels["UID02212D", "column"]	= "PN_A_CODE";
 				}
             }
             else if (cDefined_Code == "PICKUP")
