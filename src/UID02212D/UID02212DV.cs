@@ -703,15 +703,15 @@ namespace Ixlelin.UserPanel
 				_WebCellsPanel.AddSimpleWhereClause("PNACDTM", "PN_NET_CODE", objWebPanels["UID02212A", "XPN_NET_CODE"]);
 				if (_WebOption.Text != "" && _WebLookup.Text != "") 
 				{
-					string sLoopUpFields = "";
-					sLoopUpFields += ";PNACDTM.PN_NET_CODE";
-					sLoopUpFields += ";PNACDTM.PN_A_CODE";
-					sLoopUpFields += ";PNACDTM.PN_A_NAME01";
-					sLoopUpFields += ";PNACDTM.PN_P_CODE";
-					sLoopUpFields += ";PNACDTM.PN_T_CODE";
-					sLoopUpFields += ";PNACDTM.PN_A_CLASS";
-					sLoopUpFields += ";PNACDTM.PN_A_DIR";
-					sLoopUpFields += ";PNACDTM.PN_A_IF_DATA";
+					string sLookUpFields = "";
+					sLookUpFields += ";PNACDTM.PN_NET_CODE";
+					sLookUpFields += ";PNACDTM.PN_A_CODE";
+					sLookUpFields += ";PNACDTM.PN_A_NAME01";
+					sLookUpFields += ";PNACDTM.PN_P_CODE";
+					sLookUpFields += ";PNACDTM.PN_T_CODE";
+					sLookUpFields += ";PNACDTM.PN_A_CLASS";
+					sLookUpFields += ";PNACDTM.PN_A_DIR";
+					sLookUpFields += ";PNACDTM.PN_A_IF_DATA";
 					ZZTrace.Error(ZFILE_NAME, "lookup_xxxxxx" + _WebOption.Text);
 					if ((_WebOption.Text.IndexOf(";") >= 0)) 
 					{
@@ -719,7 +719,7 @@ namespace Ixlelin.UserPanel
 					}
 					else if (_WebOption.Text == "ZZLOOKUP_ANY_COLUMN") 
 					{ // ANY COLUMN QUERY !!
-						_WebCellsPanel.AddXWhereClause("ZZLOOKUP_ANY_COLUMN", sLoopUpFields, _WebLookup.Text);
+						_WebCellsPanel.AddXWhereClause("ZZLOOKUP_ANY_COLUMN", sLookUpFields, _WebLookup.Text);
 					}
 					else 
 					{ // ONLY ONE COLUMN !!

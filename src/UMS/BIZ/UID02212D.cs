@@ -473,7 +473,7 @@ namespace Ixlelin.UserPanel
 			//목록 Criteria
 			objCondition = objRetrieveEntity.NewCondition();
 			
-			bool fldIsAscendingOder = _Setting.getBoolean("ZZOrderByAsc", "YES");
+			bool fldIsAscendingOrder = _Setting.getBoolean("ZZOrderByAsc", "YES");
 
 			#region "마우스로 스크롤하기 위한 네비게이션 명령셋"
 			//First, Next, Prev, Last, Cancle
@@ -482,15 +482,15 @@ namespace Ixlelin.UserPanel
 			switch(objEventArgs.UDEF_CODE)
 			{
 				case "FIRST":
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 				case "LAST":
-					objRetrieveEntity.OrderBy("PN_A_CODE", !fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", !fldIsAscendingOrder);
 					break;
 				case "NEXT":
 					if (_Entity.P_DATA == "")
 					{
-						if (fldIsAscendingOder)
+						if (fldIsAscendingOrder)
 						{
 							objCondition.GreaterThan("PN_A_CODE", _Entity.PN_A_CODE);
 						}
@@ -501,7 +501,7 @@ namespace Ixlelin.UserPanel
 					}
 					else
 					{
-						if (fldIsAscendingOder)
+						if (fldIsAscendingOrder)
 						{
 							objCondition.GreaterThan("PN_A_CODE", _Entity.P_DATA);
 						}
@@ -510,10 +510,10 @@ namespace Ixlelin.UserPanel
 							objCondition.LessThan("PN_A_CODE", _Entity.P_DATA);
 						}
 					}
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 				case "PREV":
-					if (fldIsAscendingOder)
+					if (fldIsAscendingOrder)
 					{
 						objCondition.LessThan("PN_A_CODE", _Entity.PN_A_CODE);
 					}
@@ -521,10 +521,10 @@ namespace Ixlelin.UserPanel
 					{
 						objCondition.GreaterThan("PN_A_CODE", _Entity.PN_A_CODE);
 					}
-					objRetrieveEntity.OrderBy("PN_A_CODE", !fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", !fldIsAscendingOrder);
 					break;
 				case "CANCEL":
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 				case "LOOKUP":
 					//구문분석하기
@@ -532,34 +532,34 @@ namespace Ixlelin.UserPanel
 					ZZTrace.Debug(ZFILE_NAME, "...LOOKUP_COLUMN_NAME...[" + objEventArgs.Data["LOOKUP_COLUMN_NAME"]);
 					ZZTrace.Debug(ZFILE_NAME, "...LOOKUP_DATA...[" + objEventArgs.Data["LOOKUP_DATA"]);
 					
-					string loockupcolumns = objEventArgs.Data["LOOKUP_COLUMN_NAME"];
-					string loockupdatas = objEventArgs.Data["LOOKUP_DATA"];
+					string lookupcolumns = objEventArgs.Data["LOOKUP_COLUMN_NAME"];
+					string lookupdatas = objEventArgs.Data["LOOKUP_DATA"];
 					
-					loockupcolumns = loockupcolumns + ";";
-					string[] loockupcolumnnames = loockupcolumns.Split(';');
-					for (int i=0 ; i<loockupcolumnnames.Length ; i++)
+					lookupcolumns = lookupcolumns + ";";
+					string[] lookupcolumnnames = lookupcolumns.Split(';');
+					for (int i=0 ; i<lookupcolumnnames.Length ; i++)
 					{
-						string column = loockupcolumnnames[i];
+						string column = lookupcolumnnames[i];
 						
 						if (objEventArgs.Data.Count > 1)
 						{
 							Condition subCond = objCondition.NewCondition();
-							subCond.Expression(column, loockupdatas);
+							subCond.Expression(column, lookupdatas);
 						}
 						else
 						{
-							objCondition.Expression(column, loockupdatas);
+							objCondition.Expression(column, lookupdatas);
 						}
 					}
 					
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 				case "ACTIVETAB":
 					if(_Entity.PN_A_CODE != "")
 					{
 						objCondition.Equals("PN_A_CODE", _Entity.PN_A_CODE);
 					}
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 				default:
 					if(_Entity.PN_NET_CODE != "")
@@ -570,7 +570,7 @@ namespace Ixlelin.UserPanel
 					{
 						objCondition.Equals("PN_A_CODE", _Entity.PN_A_CODE);
 					}
-					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOder);
+					objRetrieveEntity.OrderBy("PN_A_CODE", fldIsAscendingOrder);
 					break;
 			}
 			#endregion
