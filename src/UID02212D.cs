@@ -35,7 +35,7 @@ namespace Ixlelin.UserPanel
             _XEventArgs.UDEF_CODE = cDefined_Code;
             UID02212DE aUID02212DE = _UID02212DV.Entity;
 
-            string k = "";
+            string sLookUpFields = "";
 
             if ( cDefined_Code == "LOOKUP" )
             {
@@ -50,17 +50,17 @@ namespace Ixlelin.UserPanel
 					}
 					else
 					{
-						k = "";
-						k = k + ";" + "PNACDTM.PN_NET_CODE" ;
-						k = k + ";" + "PNACDTM.PN_A_CODE" ;
-						k = k + ";" + "PNACDTM.PN_A_NAME01" ;
-						k = k + ";" + "PNACDTM.PN_P_CODE" ;
-						k = k + ";" + "PNACDTM.PN_T_CODE" ;
-						k = k + ";" + "PNACDTM.PN_A_CLASS" ;
-						k = k + ";" + "PNACDTM.PN_A_DIR" ;
-						k = k + ";" + "PNACDTM.PN_A_IF_DATA" ;
+						sLookUpFields = "";
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_NET_CODE" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_CODE" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_NAME01" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_P_CODE" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_T_CODE" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_CLASS" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_DIR" ;
+						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_IF_DATA" ;
 						_XEventArgs.Data["LOOKUP_DATA"]			= _UID02212DV.ZZLookup;
-						_XEventArgs.Data["LOOKUP_COLUMN_NAME" ]	= k;
+						_XEventArgs.Data["LOOKUP_COLUMN_NAME" ]	= sLookUpFields;
 						_UID02212DV.ZZPanels["UID02212D", "lookup"]	= _UID02212DV.ZZLookup;
 						_UID02212DV.ZZPanels["UID02212D", "column"]	= "ZZLOOKUP_ANY_COLUMN";
 					}

@@ -53,7 +53,7 @@ namespace Ixlelin.UserPanel
 		WebCellsPanel _WebCellsPanel = new WebCellsPanel();
 
 		UID02212DE _UID02212DEntity = new UID02212DE();
-		List<AComponent> _ZZCDFElect = new List<AComponent>();
+		List<AComponent> _ZZCDFObjects = new List<AComponent>();
 		WebCaption objPNACDTM_USECURITY_CODE1 = new WebCaption();
 		WebCaption objPNACDTM_USECURITY_CODE2 = new WebCaption();
 		WebCaption objPNACDTM_USECURITY_CODE3 = new WebCaption();
@@ -502,41 +502,41 @@ namespace Ixlelin.UserPanel
 			{
 				if (_CdfRow.getValue("CDF_TP_CODE") == "D") 
 				{
-					_ZZCDFElect.Add(new WebDateBox());
+					_ZZCDFObjects.Add(new WebDateBox());
 				}
 				else if (_CdfRow.getValue("CDF_TP_CODE") == "L") 
 				{ //Boolean Data Type
-					_ZZCDFElect.Add(new WebCheckBox());
+					_ZZCDFObjects.Add(new WebCheckBox());
 				}
 				else if (_CdfRow.getValue("CDF_TP_CODE") == "N") 
 				{
-					_ZZCDFElect.Add(new WebFloatBox());
+					_ZZCDFObjects.Add(new WebFloatBox());
 				}
 				else 
 				{
-					_ZZCDFElect.Add(new WebTextBox());
+					_ZZCDFObjects.Add(new WebTextBox());
 				}
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Name = "Txt_CDF_" + _CdfRow.getValue("CDF_CODE");
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Length = _CdfRow.getInteger("CDF_LENGTH");
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Height = 1;
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Decimal_Point = _CdfRow.getInteger("DECIMAL_POINT");
-				_ZZCDFElect[_ZZCDFElect.Count - 1].STATUS_CODE = _CdfRow.getValue("STATUS_CODE");
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Compulsory = !(_CdfRow.getBoolean("COLUMN_NULLABLE"));
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Name = "Txt_CDF_" + _CdfRow.getValue("CDF_CODE");
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Length = _CdfRow.getInteger("CDF_LENGTH");
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Height = 1;
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Decimal_Point = _CdfRow.getInteger("DECIMAL_POINT");
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].STATUS_CODE = _CdfRow.getValue("STATUS_CODE");
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Compulsory = !(_CdfRow.getBoolean("COLUMN_NULLABLE"));
 				if (_CdfRow.getValue("LABEL_ID") != "") 
 				{
-					_ZZCDFElect[_ZZCDFElect.Count - 1].Caption = _Captions.Caption(UID_CODE, _CdfRow.getValue("LABEL_ID")); // Caption is LABEL_CODE CDF_NAME
+					_ZZCDFObjects[_ZZCDFObjects.Count - 1].Caption = _Captions.Caption(UID_CODE, _CdfRow.getValue("LABEL_ID")); // Caption is LABEL_CODE CDF_NAME
 				}
 				else 
 				{
-					_ZZCDFElect[_ZZCDFElect.Count - 1].Caption = _CdfRow.getValue("CDF_NAME01"); // Caption is LABEL_CODE CDF_NAME
+					_ZZCDFObjects[_ZZCDFObjects.Count - 1].Caption = _CdfRow.getValue("CDF_NAME01"); // Caption is LABEL_CODE CDF_NAME
 				}
-				_ZZCDFElect[_ZZCDFElect.Count - 1].COLSPAN = 1;
-				_ZZCDFElect[_ZZCDFElect.Count - 1].ROWSPAN = 1;
-				_ZZCDFElect[_ZZCDFElect.Count - 1].Index = _CdfRow.getInteger("ORDINAL");
-				_ZZCDFElect[_ZZCDFElect.Count - 1].NEW_LINE = true;
-				_ZZCDFElect[_ZZCDFElect.Count - 1].NEW_CELL = true;
-				_ZZCDFElect[_ZZCDFElect.Count - 1].LINE_REVEAL = false;
-				oXForm.AddObject(_ZZCDFElect[_ZZCDFElect.Count - 1]);
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].COLSPAN = 1;
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].ROWSPAN = 1;
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].Index = _CdfRow.getInteger("ORDINAL");
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].NEW_LINE = true;
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].NEW_CELL = true;
+				_ZZCDFObjects[_ZZCDFObjects.Count - 1].LINE_REVEAL = false;
+				oXForm.AddObject(_ZZCDFObjects[_ZZCDFObjects.Count - 1]);
 			}
 
 			if (_DocsPermission.AccessRight(UID_CODE, ZZLOGON_ID, "SECURITY_CODE")) 

@@ -406,8 +406,8 @@ namespace Ixlelin.UserPanel
 			}
 			objWxf.XDeclareFinal();
 			
-			string schemaPKData;
-			object curfPK_VALUE = null;
+			string rowPKData;
+			object columnValue = null;
 			
 			ZZCOLUMN objZZCOLUMN = new ZZCOLUMN();
 			objZZCOLUMN.Trans = Trans;
@@ -415,26 +415,26 @@ namespace Ixlelin.UserPanel
 			int j;
 			while (!objQueryRows.EOF)
 			{
-				schemaPKData = "";
+				rowPKData = "";
 				objWxf.AddNew();
 				
 				j=0;
 				foreach (AttributeMapping objAttr in objZZQLite.AttributeMappings)
 				{
 					//column value 값을 읽어온다.
-					curfPK_VALUE = objQueryRows[j];
-					objWxf[objAttr.Name] = curfPK_VALUE;
+					columnValue = objQueryRows[j];
+					objWxf[objAttr.Name] = columnValue;
 					objZZCOLUMN.getDefault(objAttr.TableName, objAttr.ColumnName);
 					if(objZZCOLUMN.PK_COLUMN_BIT)
 					{
-						if(schemaPKData != "") schemaPKData = schemaPKData + "|";
-						schemaPKData = schemaPKData + ZZGeneral.Base64Encoder(objAttr.ColumnName + "=" + curfPK_VALUE);
+						if(rowPKData != "") rowPKData = rowPKData + "|";
+						rowPKData = rowPKData + ZZGeneral.Base64Encoder(objAttr.ColumnName + "=" + columnValue);
 					}					
 					
 					j++;
 				}
 				
-				objWxf.PK_DATA = schemaPKData;
+				objWxf.PK_DATA = rowPKData;
 				objWxf.Update();
 				//--------------------------------------------------------------------------------------
 				objQueryRows.MoveNext();
@@ -1145,7 +1145,7 @@ namespace Ixlelin.UserPanel
 		///		2008-06-16 : 최초 작성 
 		/// </history>
 		///**********************************************************************************
-		public UID02212DE UserDefine(XEventArgs cMethod, UID02212DE _Entity)
+		public UID02212DE UserDefine(XEventArgs objEventArgs, UID02212DE _Entity)
 		{
 			return _Entity;
 		}
