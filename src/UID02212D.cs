@@ -50,7 +50,6 @@ namespace Ixlelin.UserPanel
 					}
 					else
 					{
-						sLookUpFields = "";
 						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_NET_CODE" ;
 						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_CODE" ;
 						sLookUpFields = sLookUpFields + ";" + "PNACDTM.PN_A_NAME01" ;
@@ -273,7 +272,6 @@ namespace Ixlelin.UserPanel
         public override void OnInit(HttpContext objHttpContext)
         {
             _UID02212DV.OnInit(objHttpContext);
-            DbName = _UID02212DV.DbName;
             DbName = _UID02212DV.DbName;
             ZZEventArgs = _UID02212DV.ZZEventArgs;
             ZZVIEW_STATUS_CODE = _UID02212DV.ZZVIEW_STATUS_CODE;
