@@ -251,6 +251,7 @@ namespace Ixlelin.UserPanel
             }
             catch (Exception ex)
             {
+                _UID02212DV.Exceptions.Add(new LogisticException("UID02212D", ex.GetType().Name, ex.Message));
                 Dot.StreamObject.ZZTrace.Error(ZFILE_NAME, ex);
 
                 try

@@ -102,9 +102,14 @@ namespace Ixlelin.Tests
 			Assert.Contains("<li>PN_P_CODE DataMiss </li>", cPage);
 			Assert.Contains("<li>PN_A_DIR DataMiss </li>", cPage);
 
-			cPage = Post("ZZEventArgs=ADDNEW&ZZEventStatus=VIEW&ZZVIEW_STATUS_CODE=ADDNEW&Txt_PNACDTM_PN_A_NAME01=Bay&Txt_PNACDTM_PN_P_CODE=P1&Txt_PNACDTM_PN_T_CODE=T1&Txt_PNACDTM_PN_A_CLASS=C2&Txt_PNACDTM_PN_A_DIR=WEST", "A4");
+			string cRoad = "ZZEventArgs=ADDNEW&ZZEventStatus=VIEW&ZZVIEW_STATUS_CODE=ADDNEW&Txt_PNACDTM_PN_A_NAME01=Bay&Txt_PNACDTM_PN_P_CODE=P1&Txt_PNACDTM_PN_T_CODE=T1&Txt_PNACDTM_PN_A_CLASS=C2&Txt_PNACDTM_PN_A_DIR=WEST";
+			cPage = Post(cRoad, "A4");
 			Assert.Contains("name=\"ZZVIEW_STATUS_CODE\" value=\"VIEW\"", cPage);
 			Assert.Equal("Bay|ADMIN", Scalar("SELECT PN_A_NAME01 || '|' || ZADD_USER FROM PNACDTM WHERE PN_A_CODE = 'A4'"));
+
+			// a failure of the database is shown, not passed over
+			Sql("CREATE TRIGGER PNACDTM_FULL BEFORE INSERT ON PNACDTM BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+			Assert.Contains("<li>UID02212D SqliteException ", Post(cRoad, "A5"));
 		}
 
 		[Fact]
